@@ -781,7 +781,6 @@ namespace WindowsFormsApplication1
         #endregion
 
         // Connect on Port change. Invoked when On Getting a device arrival notification message
-        // [WRITTEN WITH INCORRECT INFORMATION FOR THE TS3A227E]
         #region private void Connect(string portname)
         private void Connect(string portname)
         {
@@ -789,6 +788,7 @@ namespace WindowsFormsApplication1
             
             MSP430_Port.PortName = portname;
             MSP430_Port.BaudRate = 9600;
+            MSP430_Port.DataReceived += MSP430_Port_DataReceived;
 
             MSP430_Port.Open();
         }
