@@ -29,8 +29,8 @@ namespace Tests
             new Thread(CloseBoxes) { IsBackground = true }.Start();
         }
 
-        /// <summary>The text of every message box shown so far, in order; each is closed.</summary>
-        protected static readonly List<string> Boxes = new List<string>();
+        // The text of every message box shown so far, in order; each is closed.
+        private static readonly List<string> Boxes = new List<string>();
 
         // Message boxes are modal, on whichever thread shows them: close each from outside, again
         // until it is gone, since a close that comes before the box is shown does not end it.
@@ -61,12 +61,17 @@ namespace Tests
             }
         }
 
-        protected static int BoxCount(string text)
+        protected static string[] ShownBoxes()
         {
             lock (Boxes)
             {
-                return Boxes.Count(b => b == text);
+                return Boxes.ToArray();
             }
+        }
+
+        protected static int BoxCount(string text)
+        {
+            return ShownBoxes().Count(b => b == text);
         }
 
         /// <summary>Pumps the window's messages until the condition holds.</summary>

@@ -18,10 +18,11 @@ namespace Tests
 
         private const string Filled = "0xA1 0x00 0x00 0xF1 0x04 0x00 0x2F 0x00 0x00 0x00 0x00 0x02 0x15 0x20 0x40 0xFF";
 
-        private Form1 StartFilled()
+        private Form1 StartFilled(bool autoWrite = true)
         {
             Form1 form = Start();
             Until(() => RegValue(form, 0x0F) == "0xFF");
+            Find<CheckBox>(form, "Auto_Write_CB").Checked = autoWrite;
             return form;
         }
 
@@ -46,8 +47,7 @@ namespace Tests
         public void Read_All_replaces_local_edits_with_the_boards_registers()
         {
             Attach(BoardRegisters);
-            Form1 form = StartFilled();
-            Find<CheckBox>(form, "Auto_Write_CB").Checked = false;
+            Form1 form = StartFilled(autoWrite: false);
             ClickCell(form, 10, 4);
             Assert.Equal("0x05", RegValue(form, 4));
 
@@ -63,8 +63,7 @@ namespace Tests
         public void Read_of_one_register_updates_its_row_alone()
         {
             Attach(BoardRegisters);
-            Form1 form = StartFilled();
-            Find<CheckBox>(form, "Auto_Write_CB").Checked = false;
+            Form1 form = StartFilled(autoWrite: false);
             ClickCell(form, 10, 4);
             ClickCell(form, 10, 5);
 
@@ -78,8 +77,7 @@ namespace Tests
         public void Write_of_one_register_sends_the_edited_value()
         {
             Board board = Attach(BoardRegisters);
-            Form1 form = StartFilled();
-            Find<CheckBox>(form, "Auto_Write_CB").Checked = false;
+            Form1 form = StartFilled(autoWrite: false);
             ClickCell(form, 9, 0x0E);
 
             Find<Button>(form, "RegE_W").PerformClick();
@@ -150,6 +148,24 @@ namespace Tests
             Find<Button>(form, "Read_All_button").PerformClick();
 
             Until(() => Table(form) == Filled);
+        }
+
+        [Fact]
+        public void A_failed_write_is_shown_and_closes_the_port()
+        {
+            // Started before the board is attached, so no unplug notification closes the port first.
+            Form1 form = Start();
+            Board board = Attach(BoardRegisters);
+            Find<Button>(form, "Read_All_button").PerformClick();
+            Until(() => Table(form) == Filled);
+            board.Dispose();
+            int shown = ShownBoxes().Length;
+
+            Find<Button>(form, "Read_All_button").PerformClick();
+
+            Until(() => ShownBoxes().Length > shown);
+            Assert.Equal("The operation has timed-out", ShownBoxes()[shown]);
+            Assert.False(Port(form).IsOpen);
         }
 
         [Fact]

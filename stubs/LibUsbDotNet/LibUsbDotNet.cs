@@ -18,7 +18,7 @@ namespace LibUsbDotNet.Main
 {
     public class UsbDeviceFinder
     {
-        public UsbDeviceFinder(string deviceInterfaceGuid)
+        public UsbDeviceFinder(string vendorId)
         {
         }
     }
