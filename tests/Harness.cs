@@ -75,7 +75,7 @@ namespace Tests
         }
 
         /// <summary>Pumps the window's messages until the condition holds.</summary>
-        protected static void Until(Func<bool> condition)
+        internal static void Until(Func<bool> condition)
         {
             Stopwatch waited = Stopwatch.StartNew();
             while (!condition())
@@ -160,12 +160,7 @@ namespace Tests
             process = Process.Start(start);
             process.OutputDataReceived += (sender, e) => { lock (said) said.Add(e.Data); };
             process.BeginOutputReadLine();
-            Stopwatch waited = Stopwatch.StartNew();
-            while (!Said("Attached " + Path.Combine(folder, "usb-0451_MSP430_Application_UART")))
-            {
-                Assert.True(waited.Elapsed < TimeSpan.FromSeconds(15), "board not attached");
-                Thread.Sleep(10);
-            }
+            GuiTest.Until(() => Said("Attached " + Path.Combine(folder, "usb-0451_MSP430_Application_UART")));
         }
 
         /// <summary>Whether the board printed this line, such as "Register 0x04 = 0x15".</summary>
