@@ -1,4 +1,4 @@
-// Stand-in for the MSP430 flasher program: no device programmer is driven. It reads the TI-TXT
+// Stand-in for the MSP430 flasher program: no device programmer is driven. It reads the hex text
 // image named by -w ("@address" lines, lines of hex bytes, "q" at the end), says how many bytes
 // it would program, and appends the image's path and that count to MSP430Flasher.log beside
 // itself.
