@@ -784,6 +784,9 @@ namespace WindowsFormsApplication1
         #region private void Connect(string portname)
         private void Connect(string portname)
         {
+            // The port object from startup or an earlier arrival is released before it is replaced;
+            // an arrival during startup comes before there is one.
+            MSP430_Port?.Dispose();
             MSP430_Port = new SafeSerialPort();
             
             MSP430_Port.PortName = portname;
