@@ -126,14 +126,17 @@ namespace Tests
         [Fact]
         public void I2C_NACK_from_the_board_is_shown()
         {
-            Attach("--nack");
+            // Plugged in after the start, so that no NACK box from the start's Read All holds the
+            // receiver, which drops what comes while its box is open.
+            Directory.CreateDirectory(Folder);
             int before = BoxCount("I2C NACK Occured");
             Form1 form = Start();
-            Until(() => BoxCount("I2C NACK Occured") == before + 1);
+            Attach("--nack");
+            Until(() => Port(form).IsOpen);
 
             Find<Button>(form, "Read_All_button").PerformClick();
 
-            Until(() => BoxCount("I2C NACK Occured") == before + 2);
+            Until(() => BoxCount("I2C NACK Occured") == before + 1);
             Assert.Equal("0x00", RegValue(form, 0));
         }
 
