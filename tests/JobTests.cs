@@ -126,13 +126,11 @@ namespace Tests
         [Fact]
         public void I2C_NACK_from_the_board_is_shown()
         {
-            // Plugged in after the start, so that no NACK box from the start's Read All holds the
-            // receiver, which drops what comes while its box is open.
-            Directory.CreateDirectory(Folder);
+            // Started before the board is attached, so that no NACK box from the start's Read All
+            // holds the receiver, which drops what comes while its box is open.
             int before = BoxCount("I2C NACK Occured");
             Form1 form = Start();
             Attach("--nack");
-            Until(() => Port(form).IsOpen);
 
             Find<Button>(form, "Read_All_button").PerformClick();
 
