@@ -328,14 +328,14 @@ namespace WindowsFormsApplication1
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             int temp = 0;
-            Byte regsiter_bit_to_set = 0;
+            Byte register_bit_to_set = 0;
 
             dataGridView1.ClearSelection();
 
             // Column 3 is Bit7 and column 10 is Bit0, so the bit number is 10 minus the column;
             // column 8 gives bit 2. Clicks on columns 0 to 2 give 8 to 10, which match no case and
             // change nothing.
-            regsiter_bit_to_set = (Byte)(10-e.ColumnIndex);
+            register_bit_to_set = (Byte)(10-e.ColumnIndex);
 
             // Determine which cell the user selected
             if ((e.RowIndex < 9 & e.RowIndex > 2) || (e.RowIndex < 17 & e.RowIndex > 11))
@@ -343,7 +343,7 @@ namespace WindowsFormsApplication1
                 // Row index equals register address because the table rows are added in address
                 // order. Only rows 3 to 8 and 12 to 15 get here; a header click gives RowIndex -1
                 // and is excluded.
-                switch (regsiter_bit_to_set)
+                switch (register_bit_to_set)
                 {
                         // Selected Bit 0
                     case 0:
@@ -1253,11 +1253,11 @@ namespace WindowsFormsApplication1
         private void Flash_Firmware_Click(object sender, EventArgs e)
         {
             // Configure the process using the StartInfo properties.
-            string path_for_exe = Application.StartupPath + @"\Launchpad files\TS3A227E.txt";
+            string path_for_firmware = Application.StartupPath + @"\Launchpad files\TS3A227E.txt";
 
             // Flash the available firmware with the associated path to the text file
             ProcessStartInfo download_firmware = new ProcessStartInfo();
-            download_firmware.Arguments = "-w \"" + path_for_exe + "\" -v -g -z [VCC=3600]";
+            download_firmware.Arguments = "-w \"" + path_for_firmware + "\" -v -g -z [VCC=3600]";
             download_firmware.FileName = Application.StartupPath + @"\Launchpad files\MSP430Flasher.exe";
             
             try
