@@ -753,13 +753,7 @@ namespace WindowsFormsApplication1
         #region private void OnDeviceNotifyEvent(object sender, DeviceNotifyEventArgs e)
         private void OnDeviceNotifyEvent(object sender, DeviceNotifyEventArgs e)
         {
-            string[] devicearray = {};
-            string comportname = "";
-
-            string deviceinfo;
-
-            deviceinfo = e.Object.ToString();
-            devicearray = deviceinfo.Split('\n');
+            string[] devicearray = e.Object.ToString().Split('\n');
 
             // Assumes the notification text has at least a second line, and only devices whose
             // second line contains "0451" are handled. Arrival opens e.Port.Name; any other event
@@ -768,8 +762,7 @@ namespace WindowsFormsApplication1
             {
                 if (e.EventType == EventType.DeviceArrival)
                 {
-                    comportname = e.Port.Name.ToString();
-                    Connect(comportname);
+                    Connect(e.Port.Name);
                 }
                 else
                 {
