@@ -1106,7 +1106,7 @@ namespace WindowsFormsApplication1
         #endregion
 
         // A function for writing the data to the serial port
-        #region private void Write_To_LaunchPad(byte[] Output_Buffer)
+        #region private void Write_To_LaunchPad(Byte[] Output_Buffer, int offset, int count)
         private void Write_To_LaunchPad(Byte[] Output_Buffer, int offset, int count)
         {
             Boolean fail = false;
@@ -1167,7 +1167,7 @@ namespace WindowsFormsApplication1
 
 
         // Initialize the Serial Port
-        #region private void InitializeMSP430Port()
+        #region private void Initialize_Serial_Port()
         private void Initialize_Serial_Port()
         {
             
