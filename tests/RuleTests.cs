@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The rules the jobs rest on, with no board: the board's messages go to Form1 as its
+    /// The rules the program rests on, with no board: the board's messages go to Form1 as its
     /// serial handler hands them on, and clicks come from the register table.
     /// </summary>
     public class RuleTests : GuiTest

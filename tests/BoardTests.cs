@@ -9,8 +9,8 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>One test a job of shared/PLAN.md, through Form1 and the board stand-in.</summary>
-    public class JobTests : GuiTest
+    /// <summary>What the program does, through Form1 and the board stand-in.</summary>
+    public class BoardTests : GuiTest
     {
         // Registers 0x00 to 0x0F, then the status byte (0x42: auto read on, /MIC present).
         private static readonly string[] BoardRegisters =
@@ -200,7 +200,7 @@ namespace Tests
         /// <summary>That process: Flash Firmware clicked in the program's window.</summary>
         private static void Main()
         {
-            using (JobTests test = new JobTests())
+            using (BoardTests test = new BoardTests())
             {
                 Find<Button>(test.Start(), "Flash_Firmware").PerformClick();
             }
