@@ -23,6 +23,11 @@ namespace Tests
             return Find<Label>(form, label).Text;
         }
 
+        private static Color[] Indicators(Form1 form)
+        {
+            return new[] { Find<Label>(form, "MIC_Indicator").BackColor, Find<Label>(form, "INT_Indicator").BackColor };
+        }
+
         private Form1 StartOffline()
         {
             Form1 form = Start();
@@ -101,13 +106,13 @@ namespace Tests
             Form1 form = StartOffline();
 
             Receive(form, 0x04, 0xF5);
-            Assert.Equal(new[] { Color.LightGray, Color.LightGray }, new[] { Find<Label>(form, "MIC_Indicator").BackColor, Find<Label>(form, "INT_Indicator").BackColor });
+            Assert.Equal(new[] { Color.LightGray, Color.LightGray }, Indicators(form));
 
             Receive(form, 0x04, 0x02);
-            Assert.Equal(new[] { Color.Green, Color.LightGray }, new[] { Find<Label>(form, "MIC_Indicator").BackColor, Find<Label>(form, "INT_Indicator").BackColor });
+            Assert.Equal(new[] { Color.Green, Color.LightGray }, Indicators(form));
 
             Receive(form, 0x04, 0x08);
-            Assert.Equal(new[] { Color.LightGray, Color.Green }, new[] { Find<Label>(form, "MIC_Indicator").BackColor, Find<Label>(form, "INT_Indicator").BackColor });
+            Assert.Equal(new[] { Color.LightGray, Color.Green }, Indicators(form));
         }
     }
 }
